@@ -13,9 +13,7 @@ namespace PersistentLock
         {
             foreach (SPItemVM siv in __instance.RightItemListVM)
             {
-                // An item stays in the set once locked, even if the game reports it unlocked here,
-                // unless it is absent from the set.
-                if (siv.IsLocked || Globals.lockedItems.Contains(siv.StringId))
+                if (siv.IsLocked)
                 {
                     Globals.lockedItems.Add(siv.StringId);
                 }

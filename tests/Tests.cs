@@ -11,6 +11,7 @@ namespace PersistentLock.Tests
         [Theory]
         [InlineData("open sword shield|lock sword|close|open sword shield", "*sword shield")]
         [InlineData("open *sword shield", "*sword shield")]
+        [InlineData("open sword shield|lock sword|close|open sword shield|unlock sword|close|open sword *shield", "sword shield")]
         public void ReopenedInventoryShows(string lines, string last)
         {
             Globals.firstLoad = true;
